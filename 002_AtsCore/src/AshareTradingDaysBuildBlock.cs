@@ -544,5 +544,27 @@ namespace Ats.Core
             // further entry, and the caller has to handle the end of the list.
             lst.Add(new DateTime(2013, 12, 31));
         }
+
+        /// <summary>
+        /// 2012年以前（1993年起）的交易日，取自Config\TradingDay年度文件，按年升序追加
+        /// </summary>
+        public static void GetVeryOldAshareTradingDays(ref List<DateTime> lst)
+        {
+            for (int year = 1993; year < 2012; year++)
+            {
+                lst.AddRange(TradingDayHelper.LoadTradingDaysByYear(year));
+            }
+        }
+
+        /// <summary>
+        /// 2018年以后（至2050年）的交易日，取自Config\TradingDay年度文件，按年升序追加
+        /// </summary>
+        public static void GetFutureAShareTradingDays(ref List<DateTime> lst)
+        {
+            for (int year = 2019; year <= 2050; year++)
+            {
+                lst.AddRange(TradingDayHelper.LoadTradingDaysByYear(year));
+            }
+        }
     }
 }

@@ -261,29 +261,6 @@ namespace Ats.Core
         SF合并
     }
     /// <summary>
-    /// 开平标志(速度版沿用旧枚举类型，行情文件采集器用此类型)
-    /// </summary>
-    public enum EnumOpenClose
-    {
-        /// <summary>
-        /// 对应API中枚举类型：OpenClose的Open
-        /// </summary>
-        开仓,
-        /// <summary>
-        /// 对应API中枚举类型：OpenClose的Close
-        /// </summary>
-        平仓,
-        /// <summary>
-        /// 对应API中枚举类型：OpenClose的CloseToday
-        /// </summary>
-        平今,
-        /// <summary>
-        /// 对应API中枚举类型：OpenClose的CloseYesterday
-        /// </summary>
-        平昨
-    }
-
-    /// <summary>
     /// 投机套保
     /// </summary>
     public enum EnumHedgeFlag : byte
@@ -522,29 +499,6 @@ namespace Ats.Core
     #endregion
 
     #region 02.0速度版沿用旧枚举类型
-
-    /// <summary>
-    /// Tick状态
-    /// </summary>
-    public enum EnumTickStatus
-    {
-        /// <summary>
-        /// 整理阶段
-        /// </summary>
-        静默阶段,
-        /// <summary>
-        /// 集合竞价
-        /// </summary>
-        集合匹配,
-        /// <summary>
-        /// 秒撮合
-        /// </summary>
-        秒交易,
-        /// <summary>
-        /// 连续竞价
-        /// </summary>
-        连续撮合
-    }
 
     /// <summary>
     /// WFT库周期类型

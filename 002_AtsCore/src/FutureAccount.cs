@@ -30,6 +30,7 @@ namespace Ats.Core
         /// distinct.
         /// </summary>
         public FutureAccount()
+            : base(EnumMarket.期货)
         {
             this.GUID = Guid.NewGuid().ToString();
             this.Market = EnumMarket.期货;

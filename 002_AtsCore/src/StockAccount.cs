@@ -19,6 +19,7 @@ namespace Ats.Core
         /// A new GUID is generated per instance, and Market is fixed to stocks.
         /// </summary>
         public StockAccount()
+            : base(EnumMarket.股票)
         {
             this.GUID = Guid.NewGuid().ToString();
             this.Market = EnumMarket.股票;
