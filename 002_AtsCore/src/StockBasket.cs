@@ -54,10 +54,9 @@ namespace Ats.Core
         /// <returns></returns>
         public bool AddItem(BasketItem item)
         {
-            // Keys by item.ID, which BasketItem fills with a new GUID rather than the stock code,
-            // so this overload only rejects a repeated item object and will accept the same code
-            // twice.
-            string stockcode = item.ID;
+            // Keys by the stock code, like the other overload, so a code already in the basket is
+            // rejected.
+            string stockcode = item.StockCode;
             if (this.Basket.ContainsKey(stockcode))
                 return false;
             this.Basket.Add(stockcode, item);
