@@ -35,7 +35,7 @@ namespace Ats.Indicators
         /// <param name="Short">Fast avg length, 2</param>
 		/// <param name="Long">Slow avg length, 30</param>
 		/// <param name="N">Lookback period over which to measure. 10</param>
-		public AMA(BarSeries barlist, BarData bardata, int Short = 2, int Long = 30, int N = 10) : base(barlist)
+		public AMA(BarSeries barlist, BarData bardata, int Short = 2, int Long = 30, int N = 10) : base(barlist, bardata)
         {
             FastAvgLength = Short; SlowAvgLength = Long; _n = N;
             Init();

@@ -40,9 +40,7 @@ namespace Ats.Indicators
 				else
 				{
 
-					// GetMA averages the latest N inputs through Ago, not the values ending at
-					// index, so this is only correct when index is the newest bar.
-					closema = GetMA();
+					closema = GetMA(index);
 					// Example: close 105 against an average of 100 gives a BIAS of 5.
 					_BIASlist[index] = System.Math.Round((currv - closema) / closema * 100, 6);
 				}
@@ -51,22 +49,22 @@ namespace Ats.Indicators
 			}
 			else
 			{
-				closema = GetMA();
+				closema = GetMA(index);
 				_BIASlist.Add(System.Math.Round((currv - closema) / closema * 100, 6));
 			}
 		}
 
-		public double GetMA()
+		public double GetMA(int index)
 		{
 			double result = 0;
 			double sum = 0;
 			if (OrigBar != null && OrigBar.Count > 0)
 			{
 				// Fewer than N bars are averaged while the history is short.
-				int count = System.Math.Min(OrigBar.Count - 1, N - 1);
+				int count = System.Math.Min(index, N - 1);
 				for (int i = 0; i <= count; i++)
 				{
-					sum += OrigBar.Ago(i);
+					sum += OrigBar[index - i];
 				}
 				result = sum / (count + 1);
 			}

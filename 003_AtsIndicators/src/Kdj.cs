@@ -253,6 +253,7 @@ namespace Ats.Indicators
                 cur.DValue = Math.Round(GetSma(cur.KValue, _m2, 1, prev.DValue), 6);
                 cur.JValue = Math.Round(3 * cur.KValue - 2 * cur.DValue, 6);
                 cur.Date = _bars[_curIdx].BeginTime;
+                cur.RsvValue = _rsv;
                 _kdjList[_curIdx] = cur;
             }
 
