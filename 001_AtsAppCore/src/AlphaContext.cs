@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data.Entity;
+using System.Data.Entity.Infrastructure;
 using System.Linq;
 using System.Linq.Expressions;
 
@@ -63,16 +64,18 @@ namespace Ats.App.Core
 
         public void AddOrUpdate<T>(T entity) where T : class
         {
-            // Find is given the entity itself, not its key values, so the lookup depends on what
-            // Set.Find accepts for that argument.
-            T result = this.Set<T>().Find(entity);
+            // Find is given the entity's key values; a stored row takes the entity's values, also
+            // when it was loaded in this context, and an entity with no stored row is added.
+            object[] keyValues = ((IObjectContextAdapter)this).ObjectContext.CreateObjectSet<T>().EntitySet.ElementType.KeyMembers
+                .Select(key => typeof(T).GetProperty(key.Name).GetValue(entity)).ToArray();
+            T result = this.Set<T>().Find(keyValues);
             if (result == null)
             {
                 this.Set<T>().Add(entity);
             }
-            else
+            else if (result != entity)
             {
-                this.Entry<T>(entity).State = EntityState.Modified;
+                this.Entry<T>(result).CurrentValues.SetValues(entity);
             }
         }
         public void Update<T>(T entity) where T : class

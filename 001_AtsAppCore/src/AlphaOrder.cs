@@ -1,3 +1,4 @@
+using Ats.App.MagicAlpha;
 using Ats.Core;
 using System;
 using System.ComponentModel.DataAnnotations;
@@ -137,7 +138,7 @@ namespace Ats.App.Core
         /// </summary>
         public void UpdateOrder(Ats.Core.Order order)
         {
-            if (IsNew(this, order))
+            if (AlphaMethod.IsNew(this, order))
             {
                 this.OrderStatus = order.MQOrderStatus;
                 this.LimitPrice = order.LimitPrice;
