@@ -164,24 +164,7 @@ namespace Ats.App.Core
         /// </summary>
         public double GetPostDivPrice(double preDivPrice, StockDivideItem divide)
         {
-            double retPrice = preDivPrice;
-
-            if (AtsConstant.IsPositive(divide.Cash))
-            {
-                retPrice -= divide.Cash;
-            }
-
-            if (AtsConstant.IsPositive(divide.Split))
-            {
-                retPrice = retPrice / (1.0 + divide.Split);
-            }
-
-            if (AtsConstant.IsPositive(divide.Dispatch))
-            {
-                retPrice = (retPrice + divide.DispatchPrice * divide.Dispatch) / (1.0 + divide.Dispatch);
-            }
-
-            return retPrice;
+            return divide.GetPostDivPrice(preDivPrice);
         }
 
         /// <summary>
