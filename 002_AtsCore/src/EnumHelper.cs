@@ -119,6 +119,10 @@ namespace Ats.Core
             {
                 return EnumRejectReason.平昨仓位不足;
             }
+            if (str == EnumRejectReason.提交委托失败.ToString())
+            {
+                return EnumRejectReason.提交委托失败;
+            }
             if (str == EnumRejectReason.网络连接失败.ToString())
             {
                 return EnumRejectReason.网络连接失败;

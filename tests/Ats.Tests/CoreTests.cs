@@ -226,6 +226,7 @@ namespace Ats.Tests
             Assert.Equal(EnumHedgeFlag.套利, EnumHelper.ParseEnumHedgeFlag("套利保值"));
             Assert.Equal(EnumMarket.股票, EnumHelper.ParseEnumMarket("stock"));
             Assert.Equal(EnumOrderStatus.Canceled, EnumHelper.ParseEnumOrderStatus("Canceled"));
+            Assert.Equal(EnumRejectReason.提交委托失败, EnumHelper.ParseEnumRejectReason("提交委托失败"));
             Assert.Equal(EnumOrderStatus.Unknown, EnumHelper.ParseEnumOrderStatus("canceled"));
             Assert.Equal(EnumBuySell.买入, BuySellHelper.ConvertEnumBuySell("BUY"));
             Assert.Equal(EnumBuySell.卖出, BuySellHelper.ConvertEnumBuySell("多"));
