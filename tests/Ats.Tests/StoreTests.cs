@@ -34,7 +34,7 @@ namespace Ats.Tests
         static void NewDatabase()
         {
             var builder = new SQLiteConnectionStringBuilder(ConfigurationManager.ConnectionStrings["AlphaContext"].ConnectionString);
-            var file = builder.DataSource.Replace("|DataDirectory|", AppDomain.CurrentDomain.BaseDirectory);
+            var file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, builder.DataSource.Replace("|DataDirectory|", ""));
             if (File.Exists(file)) File.Delete(file);
             using (var connection = new SQLiteConnection(builder.ConnectionString))
             using (var command = connection.CreateCommand())
