@@ -358,9 +358,8 @@ namespace Ats.Core
             lst.Add(new DateTime(2018, 12, 26));
             lst.Add(new DateTime(2018, 12, 27));
             lst.Add(new DateTime(2018, 12, 28));
-            // 31 December is a Monday and is the last trading day of this block; the next block
-            // must start after it to keep the list sorted.
-            lst.Add(new DateTime(2018, 12, 31));
+            // 31 December is a Monday but falls in the New Year holiday, so 28 December is the last
+            // trading day of this block; the next block must start after it to keep the list sorted.
         }
         #endregion
 

@@ -146,8 +146,11 @@ namespace Ats.Core
                 preIndex = Math.Max(0, preIndex);
                 return Days[preIndex];
             }
-            // For a day not in the calendar this is only the previous calendar day and may not be
-            // a trading day.
+            // For a weekend or holiday inside the calendar, the last listed day before it; with no
+            // calendar files, or before or after the whole calendar, only the previous calendar day.
+            int greaterIndex = Days.Count > 0 ? GetGreaterOrEqualIndex(t) : -1;
+            if (greaterIndex > 0)
+                return Days[greaterIndex - 1];
             return t.AddDays(-1);
         }
 
@@ -166,8 +169,11 @@ namespace Ats.Core
                 nextIndex = Math.Min(Days.Count - 1, nextIndex);
                 return Days[nextIndex];
             }
-            // For a day not in the calendar this is only the next calendar day and may not be a
-            // trading day.
+            // For a weekend or holiday inside the calendar, the first listed day after it; with no
+            // calendar files, or before or after the whole calendar, only the next calendar day.
+            int lessIndex = Days.Count > 0 ? GetLessOrEqualIndex(t) : -1;
+            if (lessIndex > -1 && lessIndex < Days.Count - 1)
+                return Days[lessIndex + 1];
             return t.AddDays(1);
         }
         /// <summary>

@@ -91,8 +91,11 @@ namespace Ats.Core
                 preIndex = Math.Max(0, preIndex);
                 return Days[preIndex];
             }
-            // For a date not in the calendar (weekend, holiday or out of range) the result is
-            // simply the previous calendar day, which may itself be a non-trading day.
+            // For a weekend or holiday inside the calendar, the last listed day before it; before or
+            // after the whole calendar, only the previous calendar day.
+            int greaterIndex = GetGreaterOrEqualIndex(t);
+            if (greaterIndex > 0)
+                return Days[greaterIndex - 1];
             return t.AddDays(-1);
         }
 
@@ -112,8 +115,11 @@ namespace Ats.Core
                 nextIndex = Math.Min(Days.Count - 1, nextIndex);
                 return Days[nextIndex];
             }
-            // For a date not in the calendar the result is the next calendar day, which may not be
-            // a trading day.
+            // For a weekend or holiday inside the calendar, the first listed day after it; before or
+            // after the whole calendar, only the next calendar day.
+            int lessIndex = GetLessOrEqualIndex(t);
+            if (lessIndex > -1 && lessIndex < Days.Count - 1)
+                return Days[lessIndex + 1];
             return t.AddDays(1);
         }
         /// <summary>

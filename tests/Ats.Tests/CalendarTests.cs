@@ -23,8 +23,13 @@ namespace Ats.Tests
             Assert.Equal(new DateTime(2012, 9, 28), TradingDayHelper.GetPreTradingDay(new DateTime(2012, 10, 8)));
             Assert.Equal(new DateTime(2013, 1, 4), TradingDayHelper.GetNextTradingDay(new DateTime(2012, 12, 31)));
             Assert.Equal(new DateTime(2012, 12, 31), TradingDayHelper.GetPreTradingDay(new DateTime(2013, 1, 4)));
-            // Outside the calendar only calendar days are stepped.
-            Assert.Equal(new DateTime(2012, 6, 23), TradingDayHelper.GetNextTradingDay(new DateTime(2012, 6, 22)));
+            // A holiday or weekend steps to the nearest listed day, in both calendars.
+            Assert.Equal(new DateTime(2012, 6, 25), TradingDayHelper.GetNextTradingDay(new DateTime(2012, 6, 22)));
+            Assert.Equal(new DateTime(2012, 6, 21), TradingDayHelper.GetPreTradingDay(new DateTime(2012, 6, 24, 10, 0, 0)));
+            Assert.Equal(new DateTime(2012, 6, 25), TradingDayHelper老.GetNextTradingDay(new DateTime(2012, 6, 23)));
+            Assert.Equal(new DateTime(2012, 6, 21), TradingDayHelper老.GetPreTradingDay(new DateTime(2012, 6, 22)));
+            // Past the calendar only calendar days are stepped; the first listed day is its own predecessor.
+            Assert.Equal(new DateTime(2019, 6, 2), TradingDayHelper.GetNextTradingDay(new DateTime(2019, 6, 1)));
             Assert.Equal(new DateTime(2012, 1, 4), TradingDayHelper.GetPreTradingDay(new DateTime(2012, 1, 4)));
         }
 
@@ -58,7 +63,8 @@ namespace Ats.Tests
             var days = TradingDayHelper.Days;
             Assert.Equal(days.Where(d => d.Year < 2018), TradingDayHelper.GetAllChinaTradingDaysOld());
             Assert.Equal(days, TradingDayHelper老.GetAllChinaTradingDays());
-            Assert.Equal(new DateTime(2018, 12, 31), days.Last());
+            // 31 December 2018 is a New Year holiday.
+            Assert.Equal(new DateTime(2018, 12, 28), days.Last());
         }
     }
 }
