@@ -95,7 +95,7 @@ namespace Ats.Core
         /// <returns></returns>
         public AccountInfo Clone()
         {
-            // UIMsgID, UIWndHandle and wd are not copied, so the clone keeps their defaults.
+            // UIMsgID and UIWndHandle are not copied, so the clone keeps their defaults.
             AccountInfo info = new AccountInfo();
             info.AccountID = this.AccountID;
             info.PassWord = this.PassWord;
@@ -106,6 +106,7 @@ namespace Ats.Core
             info.ChannelID = this.ChannelID;
             info.Market = this.Market;
             info.MQFlag = this.MQFlag;
+            info.wd = this.wd;
             return info;
         }
 

@@ -374,7 +374,7 @@ namespace Ats.Core
         public override bool Equals(object obj)
         {
             // Equality depends only on the GUID; two orders with empty GUIDs are never equal.
-            // GetHashCode is not overridden to match.
+            // GetHashCode below hashes the same GUID to match.
             if (obj != null)
             {
                 Order order = obj as Order;
@@ -383,6 +383,10 @@ namespace Ats.Core
                     return order.GUID == this.GUID;
             }
             return false;
+        }
+        public override int GetHashCode()
+        {
+            return this.GUID == null ? 0 : this.GUID.GetHashCode();
         }
         #endregion
 

@@ -44,9 +44,8 @@ namespace Ats.Core
         {
             get
             {
-                // This lookup skips MinDouble, unlike GetPriceKey, so a price can map to a key one
-                // lower than the key Add stored.
-                int Pkey = (int)(Price / Precision);
+                // Same key as Add stores, through GetPriceKey.
+                int Pkey = GetPriceKey(Price);
                 if (codeDict.ContainsKey(Pkey))
                     return codeDict[Pkey];
                 return null;

@@ -40,11 +40,11 @@ namespace Ats.Core
             get
             {
                 // TimeSpan subtraction can go negative for a window that crosses midnight. A
-                // negative hour component means the window wraps, so a full day is added.
+                // negative difference means the window wraps, so a full day is added.
                 var r = _end - _begin;
                 //设置时间段为 1:00-3:00 小时数为2
                 //设置时间段为 22:00-3:00 小时数为5
-                if (r.Hours < 0) r += new TimeSpan(24, 0, 0);         
+                if (r < TimeSpan.Zero) r += new TimeSpan(24, 0, 0);         
                 return r;
             }
         }

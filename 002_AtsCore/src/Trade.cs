@@ -291,8 +291,8 @@ namespace Ats.Core
         /// <returns></returns>
         public Trade Clone()
         {
-            // The copy has the same GUID and OrderGUID as the source. FundUnit, BasketID and
-            // StrategyToken are not copied and keep their "" defaults.
+            // The copy has the same GUID and OrderGUID as the source, and the same strategy, fund
+            // unit, basket and price source.
             Trade trade = new Trade();
             trade.InstrumentType = InstrumentType;
             trade.TradeID = TradeID;
@@ -314,6 +314,10 @@ namespace Ats.Core
             trade.TradeBalance = TradeBalance;
             trade.OrderGUID = OrderGUID;
             trade.GUID = GUID;
+            trade.StrategyToken = StrategyToken;
+            trade.FundUnit = FundUnit;
+            trade.BasketID = BasketID;
+            trade._pricesource = _pricesource;
             return trade;
         }
     }

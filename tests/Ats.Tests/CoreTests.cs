@@ -134,6 +134,9 @@ namespace Ats.Tests
             desc.Remove(12.0);
             Assert.Equal("C", desc[0]);
             Assert.Null(desc[5]);
+            // 0.29 / 0.01 falls just below 29 in floating point; the price still finds its code.
+            desc.Add("D", 0.29);
+            Assert.Equal("D", desc[0.29]);
         }
     }
 
@@ -289,12 +292,16 @@ namespace Ats.Tests
             Assert.False(copy.Equals(order));
             copy.Copy(order);
             Assert.True(copy.Equals(order));
+            Assert.Single(new HashSet<Order> { order, copy });
             Assert.Equal(3, copy.Volume);
             Assert.Equal("IF1801", copy.InstrumentID);
             var blank = new Order { InstrumentID = " " };
             copy.Copy(blank);
             Assert.Equal("IF1801", copy.InstrumentID);
             Assert.Throws<Exception>(() => copy.Copy(null));
+
+            var trade = new Trade { StrategyToken = "S1", FundUnit = "A1#B2", BasketID = "K1" }.Clone();
+            Assert.Equal(new[] { "S1", "A1#B2", "K1" }, new[] { trade.StrategyToken, trade.FundUnit, trade.BasketID });
 
             Assert.Equal(EnumExchange.上期所, new Exchange { ExchangeID = "shfe" }.ExchangeEnum);
             Assert.Equal(EnumExchange.未知, new Exchange { ExchangeID = "" }.ExchangeEnum);
