@@ -104,12 +104,12 @@ namespace Ats.Indicators
             _dmp.Calculate(idx);
             _dmm.Calculate(idx);
             _mtr.Calculate(idx);
-            // A zero smoothed true range gives an infinite or NaN result here; equal zero DI
-            // values make the ADX ratio 0/0.
+            // A zero smoothed true range (its movements are then zero too) gives NaN here.
             double dip = (_dmp.Last * 100) / _mtr.Last;
             double dim = (_dmm.Last * 100) / _mtr.Last;
-            // With +DI 30 and -DI 10 this gives |10-30|/40*100 = 50.
-            double adx = Math.Abs((dim - dip) / (dim + dip)) * 100;
+            // With +DI 30 and -DI 10 this gives |10-30|/40*100 = 50. With no directional movement
+            // (both DI zero, or NaN as above) it is 0, so no NaN reaches the ADX average.
+            double adx = (dim + dip) > 0 ? Math.Abs((dim - dip) / (dim + dip)) * 100 : 0;
             _lstadx[idx] = adx;
             _adx.Calculate(idx);
             _adxr.Calculate(idx);

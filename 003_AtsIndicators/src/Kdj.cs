@@ -226,7 +226,8 @@ namespace Ats.Indicators
                 for (int i = N - 1; i < OrigBar.Count; i++)
                 {
                     double rsv = GetRsv(i);
-                    KdjValue prev = _kdjList[i - 1];
+                    // With N of 1 there is no seeded entry, so the first bar smooths from 50.
+                    KdjValue prev = i > 0 ? _kdjList[i - 1] : new KdjValue { KValue = 50, DValue = 50 };
                     KdjValue cur = new KdjValue()
                     {
                         KValue = Math.Round(GetSma(rsv, _m1, 1, prev.KValue), 6),
@@ -247,7 +248,7 @@ namespace Ats.Indicators
             if (Math.Abs(OrigBar[_curIdx] - _latestValue) > 0.0000001)
             {
                 _rsv = GetRsv(_curIdx);
-                KdjValue prev = _kdjList[_curIdx - 1];
+                KdjValue prev = _curIdx > 0 ? _kdjList[_curIdx - 1] : new KdjValue { KValue = 50, DValue = 50 };
                 KdjValue cur = _kdjList[_curIdx];
                 cur.KValue = Math.Round(GetSma(_rsv, _m1, 1, prev.KValue), 6);
                 cur.DValue = Math.Round(GetSma(cur.KValue, _m2, 1, prev.DValue), 6);

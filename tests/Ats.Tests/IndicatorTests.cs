@@ -142,6 +142,11 @@ namespace Ats.Tests
             Assert.Equal(40, kdj.R(1), 5);
             Assert.Equal(53.703704, kdj.D(2), 5);
             Assert.Equal(bars[4].BeginTime, kdj.Date(0));
+
+            // A period of 1 has no seeded entries; the first bar smooths from 50.
+            var single = new Kdj(AllBars(), 1, 3, 3);
+            single.Calculate();
+            Assert.Equal(55.555556, single[1], 5);
         }
 
         [Fact]
@@ -168,6 +173,14 @@ namespace Ats.Tests
             Near(new[] { 0, 100, 100, 58.974402, 45.299255, 68.414371 }, Feed(bars, dmi, () => dmi.IsValid ? dmi.Last : 0));
             Assert.Equal(69.826114, dmi.AgoAdxr(0), 5);
             Assert.Equal(72.649601, dmi.Adxr(3), 5);
+
+            // An inside second bar has no directional movement: its ADX input is 0, not NaN.
+            var inside = new BarSeries();
+            inside.Add(new Bar { High = 11, Low = 9, Close = 10 });
+            inside.Add(new Bar { High = 10.5, Low = 9.5, Close = 10 });
+            var insideDmi = new DMI(inside, 2, 2);
+            insideDmi.Calculate();
+            Assert.Equal(33.333333, insideDmi.Last, 5);
         }
 
         [Fact]
