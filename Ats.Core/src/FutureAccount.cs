@@ -1,7 +1,6 @@
 namespace Ats.Core
 {
     using System;
-    using System.Runtime.CompilerServices;
 
     /// <summary>
     /// Futures account snapshot. All fields are plain stored values; nothing here recomputes
@@ -189,7 +188,7 @@ namespace Ats.Core
             {
                 if (this.Balance != 0.0)
                 {
-                    return Math.Round((double) (this.CurrMargin / this.Balance), 4);
+                    return Math.Round(this.CurrMargin / this.Balance, 4);
                 }
                 return 0.0;
             }

@@ -70,68 +70,66 @@ namespace Ats.Core
         {
             if (this.IsValid)
             {
-                double num2 = this.Count;
-                double num = 0.0;
-                double num3 = 0.0;
-                double num4 = 0.0;
-                double num5 = 0.0;
-                double num6 = 0.0;
+                double n = this.Count;
+                double sumX = 0.0;
+                double sumY = 0.0;
+                double sumXX = 0.0;
+                double sumXY = 0.0;
                 for (int i = 0; i < this.Count; i++)
                 {
-                    num += this.X[i];
-                    num3 += this.Y[i];
-                    num4 += this.X[i] * this.X[i];
-                    num5 += this.Y[i] * this.Y[i];
-                    num6 += this.X[i] * this.Y[i];
+                    sumX += this.X[i];
+                    sumY += this.Y[i];
+                    sumXX += this.X[i] * this.X[i];
+                    sumXY += this.X[i] * this.Y[i];
                 }
-                double num7 = num / num2;
-                double num8 = num3 / num2;
+                double meanX = sumX / n;
+                double meanY = sumY / n;
                 // Slope (n*Σxy - Σx*Σy) / (n*Σx² - (Σx)²). If every x is equal, the denominator is
                 // 0 and K becomes infinite or NaN, not an exception.
-                this.K = Math.Round(((num2 * num6) - (num * num3)) / ((num2 * num4) - (num * num)), 6);
+                this.K = Math.Round(((n * sumXY) - (sumX * sumY)) / ((n * sumXX) - (sumX * sumX)), 6);
                 // b is computed from the already rounded K, so the line still passes exactly
                 // through (mean x, K*mean x + b).
-                this.b = Math.Round(num8 - (this.K * num7), 6);
-                double num9 = MathHelper.Average(this.X);
-                double num10 = MathHelper.Average(this.Y);
+                this.b = Math.Round(meanY - (this.K * meanX), 6);
+                double averageX = MathHelper.Average(this.X);
+                double averageY = MathHelper.Average(this.Y);
                 // Standard is the RMS residual divided by n, not n-2. For example, residuals 1 and
                 // -1 give sqrt(2/2) = 1.
                 this.Standard = 0.0;
                 for (int j = 0; j < this.Y.Count; j++)
                 {
-                    double num13 = this.Y[j];
-                    double num14 = (this.K * this.X[j]) + this.b;
-                    this.Standard += (num13 - num14) * (num13 - num14);
+                    double actual = this.Y[j];
+                    double fitted = (this.K * this.X[j]) + this.b;
+                    this.Standard += (actual - fitted) * (actual - fitted);
                 }
-                this.Standard /= (double) this.Y.Count;
+                this.Standard /= this.Y.Count;
                 this.Standard = Math.Sqrt(this.Standard);
-                double num11 = 0.0;
-                double num12 = 0.0;
-                double num15 = 0.0;
+                double deviationX = 0.0;
+                double deviationY = 0.0;
+                double covariance = 0.0;
                 // The n-1 divisor cancels in R, so R matches the plain Pearson correlation.
-                double num16 = this.Count - 1;
+                double divisor = this.Count - 1;
                 if (this.Count >= 2)
                 {
                     for (int k = 0; k < this.Count; k++)
                     {
-                        double num18 = this.X[k];
-                        double num19 = this.Y[k];
-                        num11 += (num18 - num9) * (num18 - num9);
-                        num12 += (num19 - num10) * (num19 - num10);
-                        num15 += (num18 - num9) * (num19 - num10);
+                        double x = this.X[k];
+                        double y = this.Y[k];
+                        deviationX += (x - averageX) * (x - averageX);
+                        deviationY += (y - averageY) * (y - averageY);
+                        covariance += (x - averageX) * (y - averageY);
                     }
-                    num11 = Math.Sqrt(num11 / num16);
-                    num12 = Math.Sqrt(num12 / num16);
-                    num15 /= num16;
+                    deviationX = Math.Sqrt(deviationX / divisor);
+                    deviationY = Math.Sqrt(deviationY / divisor);
+                    covariance /= divisor;
                 }
                 // Constant x or constant y gives R = 0 instead of a 0/0 NaN.
-                if ((num11 * num12) == 0.0)
+                if ((deviationX * deviationY) == 0.0)
                 {
                     this.R = 0.0;
                 }
                 else
                 {
-                    this.R = Math.Round(num15 / (num11 * num12), 6);
+                    this.R = Math.Round(covariance / (deviationX * deviationY), 6);
                 }
             }
         }

@@ -24,8 +24,8 @@ namespace Ats.Core
         {
             // The determinant is rounded to 9 places before the zero test, so near-singular
             // systems also count as invalid.
-            double num = Math.Round((double) ((this.A * this.D) - (this.B * this.C)), 9);
-            if (num == 0.0)
+            double determinant = Math.Round((this.A * this.D) - (this.B * this.C), 9);
+            if (determinant == 0.0)
             {
                 // When invalid, X and Y keep their NaN defaults.
                 this._IsValid = false;
@@ -33,10 +33,10 @@ namespace Ats.Core
             else
             {
                 this._IsValid = true;
-                double num2 = (this.M * this.D) - (this.B * this.N);
-                double num3 = (this.A * this.N) - (this.C * this.M);
-                this.x = Math.Round(num2 / num, 6);
-                this.y = Math.Round(num3 / num, 6);
+                double xNumerator = (this.M * this.D) - (this.B * this.N);
+                double yNumerator = (this.A * this.N) - (this.C * this.M);
+                this.x = Math.Round(xNumerator / determinant, 6);
+                this.y = Math.Round(yNumerator / determinant, 6);
             }
         }
 

@@ -1,7 +1,6 @@
 namespace Ats.Core
 {
     using System;
-    using System.Runtime.CompilerServices;
 
     /// <summary>
     /// 股票账户
@@ -77,7 +76,7 @@ namespace Ats.Core
         {
             get
             {
-                return Math.Round((double) (this.CurrentBalance - this.Available), 3);
+                return Math.Round(this.CurrentBalance - this.Available, 3);
             }
         }
 

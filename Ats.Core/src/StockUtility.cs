@@ -83,18 +83,18 @@ namespace Ats.Core
         {
             // Expects six digits, a separator and a two-letter exchange suffix; any other length
             // is rejected before the substrings are taken.
-            if (stockCode.Length != 9) return EnumStockType.无效代码; ;
+            if (stockCode.Length != 9) return EnumStockType.无效代码;
             int result;
             if (!int.TryParse(stockCode.Substring(0, 6), out result))
                 return EnumStockType.无效代码;
             // Only the exact upper-case "SH" and "SZ" are accepted, so a lower-case suffix counts
             // as invalid.
-            string str2 = stockCode.Substring(7, 2);
-            if (str2 != null)
+            string exchange = stockCode.Substring(7, 2);
+            if (exchange != null)
             {
-                if (!(str2 == "SH"))
+                if (exchange != "SH")
                 {
-                    if (!(str2 == "SZ"))
+                    if (exchange != "SZ")
                     {
                         return EnumStockType.无效代码;
                     }
