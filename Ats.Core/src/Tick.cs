@@ -283,7 +283,7 @@ namespace Ats.Core
                 // The limit-up state means bids at the limit with no ask left. The 1e-7 slack
                 // absorbs double rounding in the comparison against the limit price.
                 if (UpLimit > 0)
-                    return BidPrice1 >= UpLimit - 0.0000001 && AskPrice1 <= 0;
+                    return BidPrice1 >= UpLimit - AtsConstant.MinDouble && AskPrice1 <= 0;
                 // Without a published limit, the day's high stands in. With neither, any bid with
                 // an empty ask side counts as limit-up.
                 if (HighPrice > 0)
@@ -302,7 +302,7 @@ namespace Ats.Core
                 // Mirror of IfUpLimit: asks at or below the limit with no bid left, and the same
                 // 1e-7 slack.
                 if (DropLimit > 0)
-                    return AskPrice1 <= DropLimit + 0.0000001 && BidPrice1 <= 0;
+                    return AskPrice1 <= DropLimit + AtsConstant.MinDouble && BidPrice1 <= 0;
                 if (LowPrice > 0)
                     return AskPrice1 <= LowPrice && BidPrice1 <= 0;
                 return AskPrice1 > 0 && BidPrice1 <= 0;

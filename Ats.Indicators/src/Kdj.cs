@@ -245,7 +245,7 @@ namespace Ats.Indicators
 
             // If the last bar's value changed since the last run (the bar is still forming), redo
             // the last entry from its predecessor instead of appending.
-            if (Math.Abs(OrigBar[_curIdx] - _latestValue) > 0.0000001)
+            if (Math.Abs(OrigBar[_curIdx] - _latestValue) > AtsConstant.MinDouble)
             {
                 _rsv = GetRsv(_curIdx);
                 KdjValue prev = _curIdx > 0 ? _kdjList[_curIdx - 1] : new KdjValue { KValue = 50, DValue = 50 };
