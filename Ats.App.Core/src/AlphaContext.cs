@@ -24,9 +24,9 @@ namespace Ats.App.Core
             var entityConfigurationTypes = typeof(AlphaContext).Assembly.GetTypes()
                 .Where(x => typeof(IEntityConfiguration).IsAssignableFrom(x) && x.IsClass && !x.IsAbstract);
 
-            foreach (var type in entityConfigurationTypes.Select(type => (IEntityConfiguration)Activator.CreateInstance(type)))
+            foreach (var configuration in entityConfigurationTypes.Select(type => (IEntityConfiguration)Activator.CreateInstance(type)))
             {
-                Configurations.Add(type);
+                Configurations.Add(configuration);
             }
         }
 

@@ -17,16 +17,16 @@ namespace Ats.App.Core
         {
             // Comparing with day.Date ignores the time part of the argument, so rows only match
             // when TradingDay is stored at midnight.
-            var alphaPositions = context.SelectAll<AlphaTask>().Where(b =>
+            var alphaTasks = context.SelectAll<AlphaTask>().Where(b =>
                         b.AlphaAccountId == accountid && b.TradingDay == day.Date);
 
-            if (!alphaPositions.Any())
+            if (!alphaTasks.Any())
             {
                 // Returns an empty list rather than null when the account has no tasks that day.
                 return new List<AlphaTask>();
             }
 
-            return alphaPositions.ToList();
+            return alphaTasks.ToList();
         }
     }
 }

@@ -17,16 +17,16 @@ namespace Ats.App.Core
         {
             // The time part of day is dropped before comparing, so calls at any hour of the same
             // date return the same rows.
-            var alphaPositions = context.SelectAll<UpLimitPosEntity>().Where(b =>
+            var upLimitPosEntities = context.SelectAll<UpLimitPosEntity>().Where(b =>
                         b.AlphaAccountId == accountid && b.TradingDay == day.Date);
 
-            if (!alphaPositions.Any())
+            if (!upLimitPosEntities.Any())
             {
                 // An empty list is returned, not null, when nothing matches.
                 return new List<UpLimitPosEntity>();
             }
 
-            return alphaPositions.ToList();
+            return upLimitPosEntities.ToList();
         }
     }
 }
