@@ -85,12 +85,12 @@ namespace Ats.Indicators
 
             Bar curbar = _lstbars[idx];
             Bar prebar = _lstbars[idx - 1];
-            double tmp1 = curbar.High - prebar.High;
-            double tmp2 = prebar.Low - curbar.Low;
+            double upMove = curbar.High - prebar.High;
+            double downMove = prebar.Low - curbar.Low;
             // Only the larger of the two moves counts, and only when positive; with High up 3 and
             // Low down 1, +DM is 3 and -DM is 0.
-            double dmp = (tmp1 > 0 && tmp1 > tmp2) ? tmp1 : 0;
-            double dmm = (tmp2 > 0 && tmp2 > tmp1) ? tmp2 : 0;
+            double dmp = (upMove > 0 && upMove > downMove) ? upMove : 0;
+            double dmm = (downMove > 0 && downMove > upMove) ? downMove : 0;
             _lstdmp[idx] = dmp;
             _lstdmm[idx] = dmm;
             double x = curbar.High - curbar.Low;
