@@ -39,9 +39,9 @@ namespace Ats.Core
         /// </summary>
         public static int ConvertToInt(double x)
         {
-            int x1 = 0;
-            int.TryParse(Math.Round(x, 0).ToString(), out x1);
-            return x1;
+            int result = 0;
+            int.TryParse(Math.Round(x, 0).ToString(), out result);
+            return result;
         }
 
         public static string ConvertToPercent(double x)
