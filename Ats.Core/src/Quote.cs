@@ -477,25 +477,25 @@ namespace Ats.Core
         {
             StringBuilder sb = new StringBuilder();
             StringBuilder sbAskPrice = new StringBuilder();
-            StringBuilder sbAskVolume = new StringBuilder();
             StringBuilder sbBidVolume = new StringBuilder();
+            StringBuilder sbAskVolume = new StringBuilder();
 
             sb.Append("买价:");
             sbAskPrice.Append("卖价:");
-            sbAskVolume.Append("买盘:");
-            sbBidVolume.Append("卖盘:");
+            sbBidVolume.Append("买盘:");
+            sbAskVolume.Append("卖盘:");
             // Loops over the ask array's length, which equals the other three because the
             // constructor sizes them together.
             for (int i = 0; i < AskPrice.Length; i++)
             {
                 sb.Append(BidPrice[i]).Append("|");
                 sbAskPrice.Append(AskPrice[i]).Append("|");
-                sbAskVolume.Append(BidVolume[i]).Append("|");
-                sbBidVolume.Append(AskVolume[i]).Append("|");
+                sbBidVolume.Append(BidVolume[i]).Append("|");
+                sbAskVolume.Append(AskVolume[i]).Append("|");
             }
             // Output is four runs joined in order, each value followed by "|". They are built
             // separately so that every run lists all levels before the next run starts.
-            return sb.Append(sbAskPrice).Append(sbAskVolume).Append(sbBidVolume).ToString();
+            return sb.Append(sbAskPrice).Append(sbBidVolume).Append(sbAskVolume).ToString();
         }
     }
 }
